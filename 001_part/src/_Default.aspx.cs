@@ -1,0 +1,48 @@
+using System;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Data.OleDb;
+
+public partial class _Default : System.Web.UI.Page
+{
+
+    protected   void Page_Load(object sender, EventArgs e)
+    {
+
+        if (!IsPostBack)
+        {
+          
+        }
+    }
+
+    protected void btn_login_Click(object sender, EventArgs e)
+    {
+      
+        string username = txt_username.Text;
+
+        string psw = txt_password.Text;
+
+        string yanzheng=txt_yanzheng.Text;
+        string yanzheng1 = Session["CheckCode"].ToString();
+        Session["CheckCode"] = null;
+        ViewState["CheckCode"] = yanzheng1;
+        if (yanzheng != ViewState["CheckCode"].ToString())
+        {
+            ClientScript.RegisterStartupScript(GetType(), "提示", "<script language ='javascript'>alert('验证码输入不正确！');</script>");
+            return;
+        }
+
+       object object1 = DBFun.ExecuteScalar(SqlString.selectUser(username, psw));
+       if (object1 == null)
+       {
+           ClientScript.RegisterStartupScript(GetType(), "提示", "<script language ='javascript'>alert('用户名或密码错误！');</script>");
+           return;
+       }
+
+       Session["Username"] = object1.ToString();
+       Server.Transfer("index.html");
+    }
+}
