@@ -600,10 +600,10 @@ public partial class QueryProject : System.Web.UI.Page
                 //关闭一个特定的工作簿，不保存
                 wb.Close(false, miss, miss);
                 //关闭工作簿 
-                Marshal.ReleaseComObject(wb);
+                if (Marshal.IsComObject(wb)) Marshal.ReleaseComObject(wb);
             }
             eapp.Quit();//退出Excel程序
-            Marshal.ReleaseComObject(eapp);
+            if (Marshal.IsComObject(eapp)) Marshal.ReleaseComObject(eapp);
             eapp = null;
             GC.Collect();
 

@@ -149,6 +149,11 @@ public partial class UpdateProgrammer : System.Web.UI.Page
             label_tishi.Text = "未知错误"+txt+"失败";
         }
     }
+    protected void View_Programmers_PageIndexChanging(object sender, GridViewPageEventArgs e)
+    {
+        View_Programmers.PageIndex = e.NewPageIndex;
+        bindUpdateData();
+    }
     protected void update_btn_cancel_Click(object sender, EventArgs e)
     {
         modalPopupProgrammer.Hide();
