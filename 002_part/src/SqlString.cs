@@ -16,6 +16,10 @@ public class SqlString
 
     private static string Number(string value)
     {
+        if (string.IsNullOrWhiteSpace(value))
+        {
+            return "NULL";
+        }
         return decimal.Parse(value, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
     }
 
