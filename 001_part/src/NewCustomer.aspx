@@ -1,0 +1,41 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="NewCustomer.aspx.cs" Inherits="NewCustomer" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <meta charset="utf-8" />
+    <title>新增客户</title>
+    <script type="text/javascript" src="script.js"></script>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
+        <asp:UpdatePanel ID="UpdatePanel1" runat="server">
+            <ContentTemplate>
+                <h3>新增客户</h3>
+                <table>
+                    <tr>
+                        <td>客户姓名：</td>
+                        <td><asp:TextBox ID="Txt_Cname" runat="server" />
+                            <cc1:RequiredFieldValidator ID="Validator_Cname" runat="server" ControlToValidate="Txt_Cname" ErrorMessage="请输入客户姓名" Display="Dynamic" /></td>
+                    </tr>
+                    <tr>
+                        <td>手机：</td>
+                        <td><asp:TextBox ID="Txt_Phone" runat="server" />
+                            <cc1:RegularExpressionValidator ID="Validator_Phone" runat="server" ControlToValidate="Txt_Phone" ValidationExpression="^[0-9+\- ]{3,30}$" ErrorMessage="请输入正确的电话号码" Display="Dynamic" /></td>
+                    </tr>
+                    <tr>
+                        <td>地址：</td>
+                        <td><asp:TextBox ID="Txt_adress" runat="server" Columns="60" /></td>
+                    </tr>
+                    <tr>
+                        <td></td>
+                        <td><asp:Button ID="btn_submit" runat="server" Text="提交" OnClick="btn_submit_Click" /></td>
+                    </tr>
+                </table>
+                <asp:Label ID="txt_tishi" runat="server" />
+                <asp:GridView ID="View_showCustomer" runat="server" AutoGenerateColumns="true" />
+            </ContentTemplate>
+        </asp:UpdatePanel>
+    </form>
+</body>
+</html>
