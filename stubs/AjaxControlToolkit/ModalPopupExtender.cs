@@ -2,6 +2,7 @@
  * Stand-in for AjaxControlToolkit's ModalPopupExtender, which no registry serves here: the control
  * named by PopupControlID stays hidden until Show() and again after Hide(), across postbacks.
  */
+using System;
 using System.Web.UI;
 
 namespace AjaxControlToolkit
@@ -22,10 +23,15 @@ namespace AjaxControlToolkit
             ViewState["Shown"] = false;
         }
 
-        protected override void OnPreRender(System.EventArgs e)
+        // The popup's visibility is set as the page's PreRender begins, before any control of the
+        // popup prepares its rendering, wherever the popup stands in the markup.
+        protected override void OnInit(EventArgs e)
         {
-            base.OnPreRender(e);
-            NamingContainer.FindControl(PopupControlID).Visible = ViewState["Shown"] as bool? ?? false;
+            base.OnInit(e);
+            Page.PreRender += delegate
+            {
+                NamingContainer.FindControl(PopupControlID).Visible = ViewState["Shown"] as bool? ?? false;
+            };
         }
     }
 }

@@ -1,0 +1,62 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="UpdateProgrammer.aspx.cs" Inherits="UpdateProgrammer" %>
+<!DOCTYPE html>
+<html>
+<head id="Head1" runat="server">
+    <meta charset="utf-8" />
+    <title>程序员维护</title>
+    <script type="text/javascript" src="script.js"></script>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <asp:ScriptManager ID="ScriptManager1" runat="server" />
+        <h3>程序员维护</h3>
+        <asp:UpdatePanel ID="UpdatePanel1" runat="server">
+            <ContentTemplate>
+                程序员姓名：<asp:TextBox ID="Txt_Pname" runat="server" />
+                <asp:Button ID="btn_query" runat="server" Text="查询" OnClick="btn_query_Click" />
+                (姓名为空时列出全部程序员)
+                <br />
+                <asp:Label ID="label_tishi" runat="server" />
+                <asp:GridView ID="View_Programmers" runat="server" AutoGenerateColumns="true" DataKeyNames="ID" EmptyDataText="没有找到记录"
+                    AllowPaging="true" PageSize="5" OnPageIndexChanging="View_Programmers_PageIndexChanging"
+                    OnSelectedIndexChanging="View_Programmers_SelectedIndexChanging" OnRowDeleting="View_Programmers_RowDeleting">
+                    <Columns>
+                        <asp:CommandField ShowSelectButton="true" SelectText="编辑" ShowDeleteButton="true" DeleteText="删除" />
+                    </Columns>
+                </asp:GridView>
+            </ContentTemplate>
+        </asp:UpdatePanel>
+        <asp:UpdatePanel ID="UpdatePanel2" runat="server">
+            <ContentTemplate>
+                <%-- The extender comes before its panel: it shows or hides the panel while the page renders, before the panel's own controls get ready. --%>
+                <asp:Panel ID="ProgrammerUpdatePanel" runat="server">
+                    <h4>修改程序员</h4>
+                    <table>
+                        <tr>
+                            <td>姓名：</td>
+                            <td><asp:TextBox ID="update_Txt_Pname" runat="server" />
+                                <cc1:RequiredFieldValidator ID="update_V_Pname" runat="server" ControlToValidate="update_Txt_Pname" ErrorMessage="请输入程序员姓名" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
+                        </tr>
+                        <tr>
+                            <td>手机：</td>
+                            <td><asp:TextBox ID="update_Txt_Phone" runat="server" />
+                                <cc1:RegularExpressionValidator ID="update_V_Phone" runat="server" ControlToValidate="update_Txt_Phone" ValidationExpression="^\d+(-\d+)*$" ErrorMessage="手机号码只能是数字" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
+                        </tr>
+                        <tr>
+                            <td>地址：</td>
+                            <td><asp:TextBox ID="update_Txt_adress" runat="server" /></td>
+                        </tr>
+                        <tr>
+                            <td></td>
+                            <td><asp:Button ID="update_btn_submit" runat="server" Text="更新" OnClick="update_btn_submit_Click" ValidationGroup="UpdateProgrammer" />
+                                <asp:Button ID="update_btn_cancel" runat="server" Text="取消" OnClick="update_btn_cancel_Click" CausesValidation="false" /></td>
+                        </tr>
+                    </table>
+                </asp:Panel>
+                <ajaxToolkit:ModalPopupExtender ID="modalPopupProgrammer" runat="server" TargetControlID="HiddenField1" PopupControlID="ProgrammerUpdatePanel" />
+                <asp:HiddenField ID="HiddenField1" runat="server" />
+            </ContentTemplate>
+        </asp:UpdatePanel>
+    </form>
+</body>
+</html>
