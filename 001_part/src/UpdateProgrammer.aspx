@@ -28,7 +28,6 @@
         </asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel2" runat="server">
             <ContentTemplate>
-                <%-- The extender comes before its panel: it shows or hides the panel while the page renders, before the panel's own controls get ready. --%>
                 <asp:Panel ID="ProgrammerUpdatePanel" runat="server">
                     <h4>修改程序员</h4>
                     <table>

@@ -29,7 +29,6 @@
         </asp:UpdatePanel>
         <asp:UpdatePanel ID="UpdatePanel2" runat="server">
             <ContentTemplate>
-                <%-- The extender comes before its panel: it shows or hides the panel while the page renders, before the panel's own controls get ready. --%>
                 <asp:Panel ID="LeaderUpdatePanel" runat="server">
                     <h4>修改负责人</h4>
                     <table>
