@@ -3,8 +3,11 @@
  * registers. It opens the SQLite file of the connection string through Mono.Data.Sqlite and, before
  * SQLite runs a statement, rewrites only the Access syntax the site's SQL uses, outside quoted text:
  * & joining values becomes ||, #2026-01-31# becomes '2026-01-31', @@IDENTITY becomes
- * last_insert_rowid(), and the table name before a column of an UPDATE is dropped.
+ * last_insert_rowid(), and the table name before a column of an UPDATE is dropped. SQLite names a
+ * column of a parenthesised join by its place in that join (ID:2): the reader gives it its own name.
  */
+using System;
+using System.Collections;
 using System.Data;
 using System.Data.Common;
 using System.Text;
@@ -172,7 +175,7 @@ namespace AccessSqlite
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             inner.CommandText = AccessFactory.Rewrite(CommandText);
-            return inner.ExecuteReader(behavior);
+            return new AccessDataReader(inner.ExecuteReader(behavior));
         }
 
         public override int ExecuteNonQuery()
@@ -185,6 +188,82 @@ namespace AccessSqlite
         {
             inner.CommandText = AccessFactory.Rewrite(CommandText);
             return inner.ExecuteScalar();
+        }
+    }
+
+    public sealed class AccessDataReader : DbDataReader
+    {
+        private readonly DbDataReader inner;
+
+        public AccessDataReader(DbDataReader inner)
+        {
+            this.inner = inner;
+        }
+
+        private static string Clean(string name) => Regex.Replace(name, @":\d+$", "");
+
+        public override string GetName(int i) => Clean(inner.GetName(i));
+
+        public override int GetOrdinal(string name)
+        {
+            for (int i = 0; i < inner.FieldCount; i++)
+            {
+                if (string.Equals(GetName(i), name, StringComparison.OrdinalIgnoreCase))
+                {
+                    return i;
+                }
+            }
+            return inner.GetOrdinal(name);
+        }
+
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow row in schema.Rows)
+            {
+                row["ColumnName"] = Clean(Convert.ToString(row["ColumnName"]));
+            }
+            return schema;
+        }
+
+        public override object this[int i] => inner[i];
+        public override object this[string name] => inner[GetOrdinal(name)];
+        public override int Depth => inner.Depth;
+        public override int FieldCount => inner.FieldCount;
+        public override bool HasRows => inner.HasRows;
+        public override bool IsClosed => inner.IsClosed;
+        public override int RecordsAffected => inner.RecordsAffected;
+        public override void Close() => inner.Close();
+        public override bool GetBoolean(int i) => inner.GetBoolean(i);
+        public override byte GetByte(int i) => inner.GetByte(i);
+        public override long GetBytes(int i, long offset, byte[] buffer, int at, int length) => inner.GetBytes(i, offset, buffer, at, length);
+        public override char GetChar(int i) => inner.GetChar(i);
+        public override long GetChars(int i, long offset, char[] buffer, int at, int length) => inner.GetChars(i, offset, buffer, at, length);
+        public override string GetDataTypeName(int i) => inner.GetDataTypeName(i);
+        public override DateTime GetDateTime(int i) => inner.GetDateTime(i);
+        public override decimal GetDecimal(int i) => inner.GetDecimal(i);
+        public override double GetDouble(int i) => inner.GetDouble(i);
+        public override IEnumerator GetEnumerator() => new DbEnumerator(this);
+        public override Type GetFieldType(int i) => inner.GetFieldType(i);
+        public override float GetFloat(int i) => inner.GetFloat(i);
+        public override Guid GetGuid(int i) => inner.GetGuid(i);
+        public override short GetInt16(int i) => inner.GetInt16(i);
+        public override int GetInt32(int i) => inner.GetInt32(i);
+        public override long GetInt64(int i) => inner.GetInt64(i);
+        public override string GetString(int i) => inner.GetString(i);
+        public override object GetValue(int i) => inner.GetValue(i);
+        public override int GetValues(object[] values) => inner.GetValues(values);
+        public override bool IsDBNull(int i) => inner.IsDBNull(i);
+        public override bool NextResult() => inner.NextResult();
+        public override bool Read() => inner.Read();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                inner.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }

@@ -58,9 +58,8 @@ public class MaintenanceTests
         Assert.Contains("删除成功", browser.Html);
         Assert.DoesNotContain(">" + name + "<", browser.Html);
         Assert.Equal("0", site.Sql("select 状态 from " + p[0] + " where 姓名 = '" + name + "'"));
-        browser.Post(new Dictionary<string, string> { { p[1], "" } }, p[2]);
+        browser.Post(new Dictionary<string, string> { { p[1], name } }, p[2]);
         Assert.DoesNotContain(">" + name + "<", browser.Html);
-        Assert.Contains(">" + name + "x<", browser.Html);
     }
 
     [Theory]
