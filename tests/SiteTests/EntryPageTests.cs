@@ -32,7 +32,7 @@ public class EntryPageTests
         return id.Groups[1].Value;
     }
 
-    // The name holds a quote: it is stored and shown as typed.
+    // The name holds a quote, & and #: it is stored and shown as typed.
     [Theory]
     [InlineData("NewCustomer.aspx", "Txt_Cname", "Txt_Phone", "N25Customers", "姓名,手机", "新增客户编号为")]
     [InlineData("NewProjectClass.aspx", "Txt_Pclass", "Txt_description", "N25project_Class", "类型名称,描述", "新增项目类型编号为")]
@@ -42,7 +42,7 @@ public class EntryPageTests
     {
         Browser browser = Browser.LoggedIn(site);
         browser.Get(page);
-        string name = Unique("O'Neil");
+        string name = Unique("O'Neil & #1# ");
         browser.Post(new Dictionary<string, string> { { nameBox, name }, { secondBox, "010-5551234" } }, "btn_submit");
 
         string id = NewId(browser.Html, message);
