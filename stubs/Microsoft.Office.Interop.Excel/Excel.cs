@@ -14,8 +14,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlSaveAsAccessMode
     {
-        xlNoChange = 1,
-        xlShared = 2,
         xlExclusive = 3
     }
 
