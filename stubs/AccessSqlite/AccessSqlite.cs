@@ -5,6 +5,7 @@
  * & joining values becomes ||, #2026-01-31# becomes '2026-01-31', @@IDENTITY becomes
  * last_insert_rowid(), and the table name before a column of an UPDATE is dropped. SQLite names a
  * column of a parenthesised join by its place in that join (ID:2): the reader gives it its own name.
+ * The reader marks no column as key or unique: a query's rows may repeat any ID.
  */
 using System;
 using System.Collections;
@@ -222,6 +223,8 @@ namespace AccessSqlite
             foreach (DataRow row in schema.Rows)
             {
                 row["ColumnName"] = Clean(Convert.ToString(row["ColumnName"]));
+                row["IsKey"] = false;
+                row["IsUnique"] = false;
             }
             return schema;
         }

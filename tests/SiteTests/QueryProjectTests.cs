@@ -36,11 +36,11 @@ public class QueryProjectTests
     }
 
     [Fact]
-    public void SelectingATitleShowsItsFunctionProgrammerAndPayment()
+    public void SelectingATitleShowsItsFunctionProgrammerAndPayments()
     {
         string[] me = People("看");
         string name = Unique("项"), function = Unique("功能");
-        Project(name, "2092-01-10", me[0], me[1], me, function, "777");
+        SecondPayment(Project(name, "2092-01-10", me[0], me[1], me, function, "777"), "2092-01-10", "888");
         Browser browser = Find(me[0]);
 
         browser.Post(null, null, "View_Title", "Select$0");
@@ -48,6 +48,7 @@ public class QueryProjectTests
         Assert.Contains(">" + function + "<", Grid(browser, "View_Function"));
         Assert.Contains(">" + me[4] + "<", Grid(browser, "View_Programmers"));
         Assert.Contains(">777<", Grid(browser, "View_Payment"));
+        Assert.Contains(">888<", Grid(browser, "View_Payment"));
         Assert.DoesNotContain("id=\"Project_Txt_xingmuming\"", browser.Html);
     }
 
@@ -103,7 +104,7 @@ public class QueryProjectTests
     {
         string[] me = People("出"), second = People("出");
         string a = Unique("甲"), b = Unique("乙"), fa = Unique("功"), fb = Unique("功");
-        Project(a, "2093-01-10", me[0], me[1], me, fa, "111");
+        SecondPayment(Project(a, "2093-01-10", me[0], me[1], me, fa, "111"), "2093-01-10", "333");
         string idB = Project(b, "2093-02-10", me[0], me[1], me, fb, "222");
         site.Sql("insert into N25LJ_Programmers_Project (程序员编号, 项目编号) values (" + second[0] + ", " + idB + ")");
         Browser browser = Find(me[0]);
@@ -124,7 +125,7 @@ public class QueryProjectTests
         Assert.Equal(new[] { me[4], second[4] }.OrderBy(s => s), rowB[programmers].Split('\n', StringSplitOptions.RemoveEmptyEntries).OrderBy(s => s));
         Assert.Contains("_" + fa + "_100_", rowA[programmers + 1]);
         Assert.Contains("_" + fb + "_100_", rowB[programmers + 1]);
-        Assert.Matches("_" + fa + "_\\d+_2093-01-10_2093-01-10_111___0\n$", rowA[programmers + 2]);
+        Assert.Matches("_" + fa + "_\\d+_2093-01-10_2093-01-10_111___0\n\\d+_" + fa + "_\\d+_2093-01-10_2093-01-10_333___0\n$", rowA[programmers + 2]);
         Assert.Matches("_" + fb + "_\\d+_2093-02-10_2093-02-10_222___0\n$", rowB[programmers + 2]);
     }
 
@@ -156,6 +157,12 @@ public class QueryProjectTests
         site.Sql("insert into N25Payments (所属功能, 添加日期, 预付日期, 预付金额) values (" + f + ", '" + date + "', '" + date + "', " + amount + ");"
             + "insert into N25LJ_Programmers_Project (程序员编号, 项目编号) values (" + programmer + ", " + id + ")");
         return id;
+    }
+
+    // A second planned payment for the project's function: the function's ID repeats in the details and the export.
+    private void SecondPayment(string project, string date, string amount)
+    {
+        site.Sql("insert into N25Payments (所属功能, 添加日期, 预付日期, 预付金额) select ID, '" + date + "', '" + date + "', " + amount + " from N25Function_Add where 所属项目 = " + project);
     }
 
     private string Id(string insert)
