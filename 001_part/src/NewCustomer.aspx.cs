@@ -14,12 +14,12 @@ public partial class NewCustomer : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             // Client-side keyup checks cap the address at 100, the name at 20 and the phone at 30
             // characters, in the browser only.
             Txt_adress.Attributes.Add("onKeyUp", "textLimitCheck('" + Txt_adress.ClientID + "',100);");

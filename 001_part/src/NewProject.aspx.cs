@@ -21,17 +21,17 @@ public partial class NewProject : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        // 验证用户是否登录
+        if (Session["Username"] == null)
+        {
+            // Response.Redirect with only a URL ends the response, so neither the setup below nor
+            // a postback's handler runs for a visitor who is not logged in.
+            Response.Redirect("Default.aspx");
+        }
         // Setup runs only on the first request, so postbacks do not add the commission items a
         // second time.
         if (!IsPostBack)
         {
-            // 验证用户是否登录
-            if (Session["Username"] == null)
-            {
-                // Response.Redirect with only a URL ends the response, so none of the setup below
-                // runs for a visitor who is not logged in.
-                Response.Redirect("Default.aspx");
-            }
             // Both date boxes pass the same three ClientID values, so a change to either date
             // calls ProjectTime with the same controls.
             Txt_kaifariqi.Attributes.Add("onpropertychange", "ProjectTime('" + Txt_kaifariqi.ClientID + "','" + Txt_daoqiDate.ClientID + "','" + Txt_kaifazouqi.ClientID + "');");

@@ -14,12 +14,12 @@ public partial class NewProjectClass : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             // Browser-side keyup checks limit the type name to 50 and the description to 100
             // characters.
             Txt_Pclass.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Txt_Pclass.ClientID + "',50);");

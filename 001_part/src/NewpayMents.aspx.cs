@@ -18,12 +18,12 @@ public partial class NewPayments : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             DBFun.FillDwList(Down_project, "SELECT N25Projects.ID, (N25Projects.项目开发时间 &'-'& N25Projects.项目名称) AS 项目 FROM N25Projects ;");
             Down_Function.Items.Add(new ListItem("选择", "0"));
             Down_Function.Text = "0";

@@ -20,14 +20,13 @@ public partial class Payment : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        // The session check runs on every request, so no postback handler below runs without a login.
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            // The session check runs only on the first request; the postback handlers below do not
-            // repeat it.
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             DBFun.FillDwList(Down_project, "SELECT ID, (N25Projects.项目开发时间 &'-'& N25Projects.项目名称) AS 项目 FROM N25Projects ;");
             Down_Function.Items.Add(new ListItem("选择", "0"));
             Down_Function.Text = "0";

@@ -11,13 +11,13 @@ public partial class ProjectAddProgrammer : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+               
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-               
-            }
             DBFun.FillDwList(Down_project, "SELECT N25Projects.[ID],( N25Projects.[项目名称]&'|'&N25Projects.[项目开发时间]) as 项目 FROM N25Projects;");
 
             Down_addProgrammer.Attributes.Add("OnChange", "javascript:DromListChange('List_programmerID','" + Down_addProgrammer.ClientID + "');");

@@ -20,12 +20,12 @@ public partial class QueryProject : System.Web.UI.Page
     //初始化页面所需要的数据
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack) 
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
 
 
             //根据是否为空设置Project的DropDownList列表值

@@ -18,12 +18,12 @@ public partial class UpdateCustomer : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             update_Txt_adress.Attributes.Add("onKeyUp", "MaxLengthCheck('" + update_Txt_adress.ClientID + "',100);");
             Update_Txt_CName.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Update_Txt_CName.ClientID + "',20);");
             Update_Txt_Phone.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Update_Txt_Phone.ClientID + "',30);");

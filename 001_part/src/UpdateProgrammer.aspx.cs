@@ -18,12 +18,12 @@ public partial class UpdateProgrammer : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             // Keyup checks in the browser cap the address at 100, the name at 20 and the phone at
             // 30 characters; the search box is also capped at 20.
             update_Txt_adress.Attributes.Add("onKeyUp", "textLimitCheck('" + update_Txt_adress.ClientID + "',100);");

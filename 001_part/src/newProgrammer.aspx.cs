@@ -10,12 +10,12 @@ public partial class newProgrammer : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             Txt_adress.Attributes.Add("onKeyUp", "textLimitCheck('" + Txt_adress.ClientID + "',100);");
             Txt_Pname.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Txt_Pname.ClientID + "',20);");
             Txt_Phone.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Txt_Phone.ClientID + "',30);");

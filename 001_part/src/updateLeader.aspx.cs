@@ -12,12 +12,12 @@ public partial class updateLeader : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Username"] == null)
+        {
+            Response.Redirect("Default.aspx");
+        }
         if (!IsPostBack)
         {
-            if (Session["Username"] == null)
-            {
-                Response.Redirect("Default.aspx");
-            }
             update_Txt_adress.Attributes.Add("onKeyUp", "textLimitCheck('" + update_Txt_adress.ClientID + "',100);");
             update_Txt_Lname.Attributes.Add("onKeyUp", "MaxLengthCheck('" + update_Txt_Lname.ClientID + "',20);");
             update_Txt_Phone.Attributes.Add("onKeyUp", "MaxLengthCheck('" + update_Txt_Phone.ClientID + "',30);");

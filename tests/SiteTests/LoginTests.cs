@@ -51,6 +51,23 @@ public class LoginTests
         Assert.Contains("txt_yanzheng", browser.Html);
     }
 
+    // A form posted back once the session is gone (here: by a browser that never logged in) stores nothing.
+    [Theory]
+    [InlineData("NewCustomer.aspx", "Txt_Cname", "N25Customers", "姓名")]
+    [InlineData("NewProjectClass.aspx", "Txt_Pclass", "N25project_Class", "类型名称")]
+    [InlineData("NewProjectLeader.aspx", "Txt_name", "N25Project_Leader", "姓名")]
+    [InlineData("newProgrammer.aspx", "Txt_Pname", "N25Programmers", "姓名")]
+    public void PostbackWithoutLoginGoesToTheLoginPageAndStoresNothing(string page, string nameBox, string table, string column)
+    {
+        Browser browser = Browser.LoggedIn(site);
+        browser.Get(page);
+        string name = "匿名" + System.Guid.NewGuid().ToString("N");
+        Browser stranger = new Browser(site) { Url = browser.Url, Html = browser.Html };
+        stranger.Post(new Dictionary<string, string> { { nameBox, name } }, "btn_submit");
+        Assert.EndsWith("/Default.aspx", stranger.Url);
+        Assert.Equal("0", site.Sql("select count(*) from " + table + " where " + column + " = '" + name + "'"));
+    }
+
     [Fact]
     public void NavigationListsALinkForEveryPageIntoTheLowerFrame()
     {

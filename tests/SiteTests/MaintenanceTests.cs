@@ -66,6 +66,25 @@ public class MaintenanceTests
     [InlineData("UpdateCustomer.aspx")]
     [InlineData("UpdateProgrammer.aspx")]
     [InlineData("updateLeader.aspx")]
+    public void DeleteWithoutLoginGoesToTheLoginPageAndKeepsTheRow(string page)
+    {
+        string[] p = Pages[page];
+        string name = Unique("留");
+        site.Sql("insert into " + p[0] + "(姓名,手机,地址) values ('" + name + "','100','地址')");
+        Browser browser = Browser.LoggedIn(site);
+        browser.Get(page);
+        browser.Post(new Dictionary<string, string> { { p[1], name } }, p[2]);
+
+        Browser stranger = new Browser(site) { Url = browser.Url, Html = browser.Html };
+        stranger.Post(null, null, p[3], "Delete$0");
+        Assert.EndsWith("/Default.aspx", stranger.Url);
+        Assert.Equal("1", site.Sql("select 状态 from " + p[0] + " where 姓名 = '" + name + "'"));
+    }
+
+    [Theory]
+    [InlineData("UpdateCustomer.aspx")]
+    [InlineData("UpdateProgrammer.aspx")]
+    [InlineData("updateLeader.aspx")]
     public void SecondPageKeepsTheSearchAndSelectsItsOwnRow(string page)
     {
         string[] p = Pages[page];

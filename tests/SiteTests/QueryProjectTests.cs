@@ -92,6 +92,11 @@ public class QueryProjectTests
         Browser browser = Find(me[0]);
         browser.Post(null, null, "View_Title", "Select$0");
 
+        Browser stranger = new Browser(site) { Url = browser.Url, Html = browser.Html };
+        stranger.Post(null, null, "View_Function", "Delete$0");
+        Assert.EndsWith("/Default.aspx", stranger.Url);
+        Assert.Equal("2", site.Sql("select count(*) from N25Function_Add where 所属项目 = " + id));
+
         browser.Post(null, null, "View_Function", "Delete$0");
         Assert.Contains("数据已删除", browser.Html);
         Assert.DoesNotContain(">" + gone + "<", Grid(browser, "View_Function"));
