@@ -26,10 +26,10 @@ public partial class _Default : System.Web.UI.Page
         string psw = txt_password.Text;
 
         string yanzheng=txt_yanzheng.Text;
-        string yanzheng1 = Session["CheckCode"].ToString();
+        string yanzheng1 = Session["CheckCode"] as string;
         Session["CheckCode"] = null;
         ViewState["CheckCode"] = yanzheng1;
-        if (yanzheng != ViewState["CheckCode"].ToString())
+        if (yanzheng != (string)ViewState["CheckCode"])
         {
             ClientScript.RegisterStartupScript(GetType(), "提示", "<script language ='javascript'>alert('验证码输入不正确！');</script>");
             return;

@@ -30,6 +30,11 @@ public class LoginTests
         browser.Login("admin", "nicht", null);
         Assert.Contains("用户名或密码错误", browser.Html);
         Assert.DoesNotContain("<frameset", browser.Html);
+
+        // the code in the session was used up by the last try: a second post without a new image is refused
+        browser.Post(new Dictionary<string, string> { { "txt_password", "admin123" }, { "txt_yanzheng", "" } }, "btn_login");
+        Assert.Contains("验证码输入不正确", browser.Html);
+        Assert.DoesNotContain("<frameset", browser.Html);
     }
 
     [Fact]
