@@ -77,9 +77,10 @@ public partial class NewPayments : System.Web.UI.Page
         if (item.Value == "0")
         {
             Down_Function.Items.Clear();
+            Down_Function.Items.Add(new ListItem("选择", "0"));
             return;
         }
-        // Both branches leave Down_Function without the "0" placeholder that Page_Load added.
+        // FillDwList puts the "0" placeholder back first, as Page_Load had it.
         Down_Function.Items.Clear();
         long projectId;
         if (!long.TryParse(item.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out projectId))

@@ -106,7 +106,7 @@ public partial class Payment : System.Web.UI.Page
         ListItem item = Down_Function.SelectedItem;
         if (item.Value == "0")
         {
-            PaymentClear(true);
+            PaymentClear(false);
             return;
         }
         PaymentClear(true);

@@ -68,6 +68,47 @@ public class PaymentTests
         Assert.Equal("||0", site.Sql("select 实际付款日期,实际付款金额,状态 from N25Payments where ID=" + payment));
     }
 
+    [Fact]
+    public void PostsWithoutLoginGoToTheLoginPageAndStoreNothing()
+    {
+        string[] ids = ProjectWithFunction();
+        Browser browser = Browser.LoggedIn(site);
+        browser.Get("NewpayMents.aspx");
+        browser.Choose("Down_project", ids[0]);
+        Browser stranger = new Browser(site) { Url = browser.Url, Html = browser.Html };
+        stranger.Post(new Dictionary<string, string> { { "Down_Function", ids[1] }, { "Txt_fukuanDate", "2026-05-01" }, { "Txt_jine", "250" } }, "btn_submit");
+        Assert.EndsWith("/Default.aspx", stranger.Url);
+        Assert.Equal("0", site.Sql("select count(*) from N25Payments where 所属功能=" + ids[1]));
+
+        string payment = PlannedPayment(ids[1], "2026-06-01", "300");
+        browser = OpenPayments(ids);
+        browser.Choose("Down_PaymentID", payment);
+        stranger = new Browser(site) { Url = browser.Url, Html = browser.Html };
+        stranger.Post(new Dictionary<string, string> { { "Txt_shijiDate", "2026-06-03" }, { "Txt_shijijine", "300" } }, "btn_submit");
+        Assert.EndsWith("/Default.aspx", stranger.Url);
+        Assert.Equal("||0", site.Sql("select 实际付款日期,实际付款金额,状态 from N25Payments where ID=" + payment));
+    }
+
+    // Choosing 选择 again leaves the lower list with its 选择 placeholder; Payment.aspx then refuses a submit plainly.
+    [Fact]
+    public void ChoosingThePlaceholderAgainKeepsThePlaceholderBelow()
+    {
+        string[] ids = ProjectWithFunction();
+        Browser browser = Browser.LoggedIn(site);
+        browser.Get("NewpayMents.aspx");
+        browser.Choose("Down_project", ids[0]);
+        browser.Choose("Down_project", "0");
+        Assert.Equal(new[] { "0" }, browser.Options("Down_Function").Keys);
+
+        string payment = PlannedPayment(ids[1], "2026-06-01", "300");
+        browser = OpenPayments(ids);
+        browser.Choose("Down_Function", "0");
+        Assert.Equal(new[] { "0" }, browser.Options("Down_PaymentID").Keys);
+        browser.Post(new Dictionary<string, string> { { "Txt_shijiDate", "2026-06-03" }, { "Txt_shijijine", "300" } }, "btn_submit");
+        Assert.Contains("未知的错误信息没有添加", browser.Html);
+        Assert.Equal("0", site.Sql("select 状态 from N25Payments where ID=" + payment));
+    }
+
     /// <summary>Payment.aspx with the project and function chosen, listing the function's open payments.</summary>
     private Browser OpenPayments(string[] ids)
     {
