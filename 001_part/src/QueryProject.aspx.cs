@@ -287,7 +287,7 @@ public partial class QueryProject : System.Web.UI.Page
             string paymentStr = this.DataConvert(paymentTable);
             projectTable.Rows[i]["功能编号-功能-款项-添加日期-预付日期-预付金额-实际付款日期-实际付款金额-状态"] = paymentStr;
         }
-        String fileName = @"D:\" + System.DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + ".xls";
+        String fileName = @"D:\" + System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss-") + Guid.NewGuid().ToString("N") + ".xls";
         ExportToExcel(fileName, projectTable);
     }
     private String DataConvert(DataTable table) 
@@ -552,6 +552,7 @@ public partial class QueryProject : System.Web.UI.Page
             //需要引用COM组件的Microsoft Excel Object Library
             object fileName = path;
             object miss = System.Reflection.Missing.Value;
+            bool saved = true;
 
             //初始化
             Microsoft.Office.Interop.Excel.Application eapp = new Microsoft.Office.Interop.Excel.ApplicationClass();
@@ -587,7 +588,7 @@ public partial class QueryProject : System.Web.UI.Page
                 }
                 catch (Exception)
                 {
-                    return;
+                    saved = false;
                 }
 
             }
@@ -606,6 +607,10 @@ public partial class QueryProject : System.Web.UI.Page
             if (Marshal.IsComObject(eapp)) Marshal.ReleaseComObject(eapp);
             eapp = null;
             GC.Collect();
+            if (!saved)
+            {
+                return;
+            }
 
             Response.Clear();
                Response.Buffer = true;  
@@ -615,6 +620,8 @@ public partial class QueryProject : System.Web.UI.Page
                FileInfo fi = new FileInfo(path);
                Response.AddHeader("Content-Length", fi.Length.ToString());
                Response.WriteFile(path);
+               Response.Flush();
+               File.Delete(path);
                Response.End();
 
 
