@@ -39,6 +39,7 @@ public partial class NewCustomer : System.Web.UI.Page
         // A result of zero or less is treated as a failed insert.
         if (intResult > 0)
         {
+            txt_tishi.ForeColor = System.Drawing.Color.Empty;
             txt_tishi.Text = "新增客户编号为 " + intResult;
             View_showCustomer.DataSource = DBFun.dataTable("SELECT * FROM N25Customers WHERE ID = " + intResult);
             View_showCustomer.DataBind();

@@ -43,6 +43,7 @@ public partial class NewFuntion : System.Web.UI.Page
      
        if (funcitonID > 0)
        {
+           lable_tishi.ForeColor = System.Drawing.Color.Empty;
            lable_tishi.Text = "项目新增功能编号为" + funcitonID ;
 
            View_SelectFunction.DataSource = DBFun.dataTable( "SELECT N25Projects.项目名称, N25Projects.项目开发时间, N25Function_Add.添加日期, N25Function_Add.功能, N25Function_Add.描述, N25Function_Add.定价, N25Function_Add.功能类型 FROM N25Projects INNER JOIN N25Function_Add ON N25Projects.ID=N25Function_Add.所属项目 WHERE N25Function_Add.ID = "+funcitonID);

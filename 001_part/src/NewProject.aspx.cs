@@ -182,6 +182,7 @@ public partial class NewProject : System.Web.UI.Page
        }
        else
        {
+           this.Label_tishi.ForeColor = Color.Empty;
            this.Label_tishi.Text = "新增的数据已经提交编号为" + ProjectNewID;
 
            // ProjectNewID is a long, so the id is always numeric text in this query.

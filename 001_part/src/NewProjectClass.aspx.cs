@@ -38,6 +38,7 @@ public partial class NewProjectClass : System.Web.UI.Page
         long InsertIntResult = DBFun.InsertReturnID(insertString);
         if (InsertIntResult > 0)
         {
+            Txt_tishi.ForeColor = System.Drawing.Color.Empty;
             Txt_tishi.Text = "新增项目类型编号为 " + InsertIntResult;
             View_SelectProjectClass.DataSource = DBFun.dataTable("SELECT * FROM N25Project_Class WHERE ID = " + InsertIntResult);
             View_SelectProjectClass.DataBind();

@@ -34,6 +34,7 @@ public partial class NewProjectLeader : System.Web.UI.Page
         long rows = DBFun.InsertReturnID(SQL_string);
         if (rows > 0)
         {
+            Txt_tishi.ForeColor = System.Drawing.Color.Empty;
             Txt_tishi.Text = "新增负责人编号为 "+rows;
             View_SelectLeader.DataSource = DBFun.dataTable("SELECT * FROM N25Project_Leader WHERE ID = " + rows);
             View_SelectLeader.DataBind();

@@ -53,6 +53,7 @@ public partial class NewPayments : System.Web.UI.Page
         }
         if (intResult > 0)
         {
+            label_tishi.ForeColor = System.Drawing.Color.Empty;
             label_tishi.Text = "新增付款信息编号为"+intResult;
             // The inner join lists the payment with its feature's 功能 text; 实际付款日期 and 实际付款金额 are
             // included as well.

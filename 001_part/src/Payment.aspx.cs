@@ -59,6 +59,7 @@ public partial class Payment : System.Web.UI.Page
         // the first long.TryParse and the compiler cannot treat paymentId as assigned.
         if (result == true && long.TryParse(PaymentVal.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out paymentId))
         {
+            label_tishi.ForeColor = System.Drawing.Color.Empty;
             label_tishi.Text = "信息添加成功";
             View_SelectPayment.DataSource = DBFun.dataTable("SELECT * FROM N25Payments WHERE ID = " + paymentId.ToString(CultureInfo.InvariantCulture));
             View_SelectPayment.DataBind();

@@ -47,6 +47,7 @@ public partial class ProjectAddProgrammer : System.Web.UI.Page
         int rows = DBFun.insertListData(sqlstring);
         if (rows > 0)
         {
+            tishi.ForeColor = System.Drawing.Color.Empty;
             tishi.Text = "项目新增程序员" + rows + "位";
         }
         else

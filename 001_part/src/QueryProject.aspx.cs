@@ -344,6 +344,7 @@ public partial class QueryProject : System.Web.UI.Page
         {
             bindProjectDetails(projectId);
 
+            Label_Updatetishi.ForeColor = System.Drawing.Color.Empty;
             Label_Updatetishi.Text = "更新成功";
         }
         else
@@ -436,6 +437,7 @@ public partial class QueryProject : System.Web.UI.Page
         {
             bindFunctionDetails(View_Project.DataKeys[0][0].ToString());
 
+            Label_Updatetishi.ForeColor = System.Drawing.Color.Empty;
             Label_Updatetishi.Text = "更新成功";
         }
         else
@@ -496,6 +498,7 @@ public partial class QueryProject : System.Web.UI.Page
         {
             bindPaymentDetails(View_Project.DataKeys[0][0].ToString());
 
+            Label_Updatetishi.ForeColor = System.Drawing.Color.Empty;
             Label_Updatetishi.Text = "更新成功";
         }
         else
@@ -636,6 +639,7 @@ public partial class QueryProject : System.Web.UI.Page
     {
         if (b)
         {
+            Label_Updatetishi.ForeColor = System.Drawing.Color.Empty;
             Label_Updatetishi.Text = "数据已删除";
         }
         else

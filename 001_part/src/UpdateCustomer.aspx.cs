@@ -141,6 +141,7 @@ public partial class UpdateCustomer : System.Web.UI.Page
     {
         if (b == true)
         {
+            txt_tishi.ForeColor = System.Drawing.Color.Empty;
             txt_tishi.Text = tishi +"成功";
         }
         else

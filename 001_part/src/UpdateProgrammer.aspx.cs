@@ -141,6 +141,7 @@ public partial class UpdateProgrammer : System.Web.UI.Page
     {
         if (b == true)
         {
+            label_tishi.ForeColor = System.Drawing.Color.Empty;
             label_tishi.Text = txt+"成功";
         }
         else

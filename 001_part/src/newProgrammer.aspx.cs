@@ -34,6 +34,7 @@ public partial class newProgrammer : System.Web.UI.Page
       
         if (rows > 0)
         {
+            tishi.ForeColor = System.Drawing.Color.Empty;
             tishi.Text = "新增程序员编号为 "+rows;
             View_Programmers.DataSource = DBFun.dataTable("SELECT * FROM N25Programmers WHERE ID = "+rows);
             

@@ -119,6 +119,7 @@ public partial class updateLeader : System.Web.UI.Page
     {
         if (b)
         {
+            label_tishi.ForeColor = System.Drawing.Color.Empty;
             label_tishi.Text = txt + "成功";
         }
         else
