@@ -155,15 +155,15 @@ public partial class NewProject : System.Web.UI.Page
 
        // An empty hidden field means no programmers were picked, so an empty statement array is
        // passed.
-       if (Request.Form["hdValue"] == "")
+       if (strHidden == "")
        {
            ProjectNewID = DBFun.InsertnewProject(projectSQL, Add_Function, tfrom_date, tfrom_cost, new string[0]);
        }
        else
        {
-           // The ids are separated by spaces, so "3 7" gives two link inserts. An empty piece from
-           // doubled spaces becomes NULL.
-           string[] Arr_pID = Request.Form["hdValue"].Trim().Split(' ');
+           // The ids are separated by spaces, so "3 7" gives two link inserts; doubled spaces give
+           // no empty piece.
+           string[] Arr_pID = strHidden.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
            string[] Out_programmer = new string[Arr_pID.Length];
            for (int i = 0; i < Out_programmer.Length; i++)
            {

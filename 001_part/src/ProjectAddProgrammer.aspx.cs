@@ -28,7 +28,7 @@ public partial class ProjectAddProgrammer : System.Web.UI.Page
     {
         string hdFirst = Request.Form["hdValue"].Trim();
    
-        if (Request.Form["hdValue"] == "")
+        if (hdFirst == "")
         {
             return;
         }
@@ -36,7 +36,7 @@ public partial class ProjectAddProgrammer : System.Web.UI.Page
         string  id =   Down_project.SelectedValue;
 
         string[] projectIDstring;
-        projectIDstring = hdFirst.Split(new Char[] { ' ' });
+        projectIDstring = hdFirst.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         string[] sqlstring;
         sqlstring = new string[projectIDstring.Length];
         for (int i = 0; i < sqlstring.Length; i++)
