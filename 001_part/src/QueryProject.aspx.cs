@@ -57,8 +57,8 @@ public partial class QueryProject : System.Web.UI.Page
             //对Payment文本添加事件
             Payment_Txt_shijiDate.Attributes["readonly"] = "readonly";
             Payment_Txt_yufuDate.Attributes["readonly"] = "readonly";
-            Payment_Txt_shijiDate.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Function_Txt_jiage.ClientID + "',9);");
-            Payment_Txt_yufuDate.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Function_Txt_jiage.ClientID + "',9);");
+            Payment_Txt_shijiDate.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Payment_Txt_shijiDate.ClientID + "',10);");
+            Payment_Txt_yufuDate.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Payment_Txt_yufuDate.ClientID + "',10);");
             //对Query开始日期和结束日期不可编辑
             Txt_EndDate.Attributes["readonly"] = "readonly";
             Txt_beginDate.Attributes["readonly"] = "readonly";
@@ -114,13 +114,13 @@ public partial class QueryProject : System.Web.UI.Page
             }
             else
             {
-                dateString = " 项目开发时间 < #" + date_end + "# ";
+                dateString = " 项目开发时间 <= #" + date_end + "# ";
             }
         }
         else
         {
             dateString = date_begin != "" ?
-                " 项目开发时间 > #" + date_begin + "# " : null;
+                " 项目开发时间 >= #" + date_begin + "# " : null;
         }
 
         //对dataString分支
