@@ -141,7 +141,7 @@ public class SqlString
     public const string deleteProject = "delete From N25Projects where N25Projects.ID = ";
     public const string deleteFunction = "delete From N25Function_Add where N25Function_Add.ID = ";
     public const string deletePayment = "delete From N25Payments where N25Payments.ID = ";
-    public const string deleteProgrammer = "delete From N25LJ_Programmers_Project.程序员编号 where N25LJ_Programmers_Project.程序员编号 =  ";
+    public const string deleteProgrammer = "delete From N25LJ_Programmers_Project where N25LJ_Programmers_Project.程序员编号 =  ";
     public const string deleteCustomer = "Update N25Customers set 状态=0 where ID = ";
     public const string P_DeleteProgrammer = "Update N25Programmers Set 状态 = 0 where ID = ";
     public const string deleteProjectLeader = "Update N25Project_Leader Set 状态 = 0  WHERE ID = ";
