@@ -1,10 +1,10 @@
 #!/usr/bin/env bash
 # Serves the site on 127.0.0.1:$PORT (8080 by default) until stopped: fastcgi-mono-server4 runs the
-# web root (SITE_ROOT, 001_part/src by default, built with dotnet build first) behind nginx. The
+# web root (SITE_ROOT, Site by default, built with dotnet build first) behind nginx. The
 # database file App_Data/N25.db is made from App_Data/schema.sql when it is missing.
 set -eu
 here=$(cd "$(dirname "$0")" && pwd)
-root=$(cd "${SITE_ROOT:-$here/001_part/src}" && pwd)
+root=$(cd "${SITE_ROOT:-$here/Site}" && pwd)
 port=${PORT:-8080}
 [ -f "$root/App_Data/N25.db" ] || sqlite3 "$root/App_Data/N25.db" < "$root/App_Data/schema.sql"
 run=$(mktemp -d)

@@ -24,7 +24,7 @@ public sealed class SiteFixture : IDisposable
             repo = Path.GetDirectoryName(repo);
         }
         Root = Path.Combine(Path.GetTempPath(), "site-" + Guid.NewGuid().ToString("N"));
-        Copy(Path.Combine(repo, "001_part", "src"), Root);
+        Copy(Path.Combine(repo, "Site"), Root);
         File.Delete(Path.Combine(Root, "App_Data", "N25.db"));
         File.WriteAllText(Path.Combine(Root, "CheckCodeValue.aspx"), "<%@ Page Language=\"C#\" %><%= Session[\"CheckCode\"] %>");
 
