@@ -12,12 +12,12 @@
             <tr>
                 <td>用户名：</td>
                 <td><asp:TextBox ID="txt_username" runat="server" />
-                    <cc1:RequiredFieldValidator ID="Validator_username" runat="server" ControlToValidate="txt_username" ErrorMessage="请输入用户名" Display="Dynamic" /></td>
+                    <asp:RequiredFieldValidator ID="Validator_username" runat="server" ControlToValidate="txt_username" ErrorMessage="请输入用户名" Display="Dynamic" /></td>
             </tr>
             <tr>
                 <td>密码：</td>
                 <td><asp:TextBox ID="txt_password" runat="server" TextMode="Password" />
-                    <cc1:RequiredFieldValidator ID="Validator_password" runat="server" ControlToValidate="txt_password" ErrorMessage="请输入密码" Display="Dynamic" /></td>
+                    <asp:RequiredFieldValidator ID="Validator_password" runat="server" ControlToValidate="txt_password" ErrorMessage="请输入密码" Display="Dynamic" /></td>
             </tr>
             <tr>
                 <td>验证码：</td>

@@ -16,12 +16,12 @@
                     <tr>
                         <td>客户姓名：</td>
                         <td><asp:TextBox ID="Txt_Cname" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_Cname" runat="server" ControlToValidate="Txt_Cname" ErrorMessage="请输入客户姓名" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_Cname" runat="server" ControlToValidate="Txt_Cname" ErrorMessage="请输入客户姓名" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>手机：</td>
                         <td><asp:TextBox ID="Txt_Phone" runat="server" />
-                            <cc1:RegularExpressionValidator ID="Validator_Phone" runat="server" ControlToValidate="Txt_Phone" ValidationExpression="^[0-9+\- ]{3,30}$" ErrorMessage="请输入正确的电话号码" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_Phone" runat="server" ControlToValidate="Txt_Phone" ValidationExpression="^[0-9+\- ]{3,30}$" ErrorMessage="请输入正确的电话号码" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>地址：</td>

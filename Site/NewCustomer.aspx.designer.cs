@@ -34,7 +34,7 @@ public partial class NewCustomer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_Cname;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_Cname;
     
     /// <summary>
     /// Txt_Phone control.
@@ -52,7 +52,7 @@ public partial class NewCustomer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_Phone;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_Phone;
     
     /// <summary>
     /// Txt_adress control.

@@ -16,23 +16,23 @@
                     <tr>
                         <td>所属项目：</td>
                         <td><asp:DropDownList ID="Down_project" runat="server" />
-                            <cc1:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>添加日期：</td>
                         <td><asp:TextBox ID="Txt_addDate" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_addDateNotnull" runat="server" ControlToValidate="Txt_addDate" ErrorMessage="请选择添加日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_addDateNotnull" runat="server" ControlToValidate="Txt_addDate" ErrorMessage="请选择添加日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>功能：</td>
                         <td><asp:TextBox ID="Txt_Function" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_Function" runat="server" ControlToValidate="Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_Function" runat="server" ControlToValidate="Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>定价：</td>
                         <td><asp:TextBox ID="Txt_jiage" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_jiageNotnull" runat="server" ControlToValidate="Txt_jiage" ErrorMessage="请输入定价" Display="Dynamic" />
-                            <cc1:RegularExpressionValidator ID="Validator_jiage" runat="server" ControlToValidate="Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价必须是数字" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_jiageNotnull" runat="server" ControlToValidate="Txt_jiage" ErrorMessage="请输入定价" Display="Dynamic" />
+                            <asp:RegularExpressionValidator ID="Validator_jiage" runat="server" ControlToValidate="Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价必须是数字" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>描述：</td>

@@ -34,7 +34,7 @@ public partial class NewFuntion {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_project;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_project;
     
     /// <summary>
     /// Txt_addDate control.
@@ -52,7 +52,7 @@ public partial class NewFuntion {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_addDateNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_addDateNotnull;
 
     /// <summary>
     /// Txt_Function control.
@@ -70,7 +70,7 @@ public partial class NewFuntion {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_Function;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_Function;
     
     /// <summary>
     /// Txt_jiage control.
@@ -88,7 +88,7 @@ public partial class NewFuntion {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_jiage;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_jiage;
     
     /// <summary>
     /// Validator_jiageNotnull control.
@@ -97,7 +97,7 @@ public partial class NewFuntion {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_jiageNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_jiageNotnull;
     
     /// <summary>
     /// Txt_description control.

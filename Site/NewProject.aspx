@@ -17,12 +17,12 @@
                     <tr>
                         <td>开发日期：</td>
                         <td><asp:TextBox ID="Txt_kaifariqi" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_kaifariqi" runat="server" ControlToValidate="Txt_kaifariqi" ErrorMessage="请选择开发日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_kaifariqi" runat="server" ControlToValidate="Txt_kaifariqi" ErrorMessage="请选择开发日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>到期日期：</td>
                         <td><asp:TextBox ID="Txt_daoqiDate" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_daoqiDate" runat="server" ControlToValidate="Txt_daoqiDate" ErrorMessage="请选择到期日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_daoqiDate" runat="server" ControlToValidate="Txt_daoqiDate" ErrorMessage="请选择到期日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>开发周期：</td>
@@ -31,12 +31,12 @@
                     <tr>
                         <td>项目类型：</td>
                         <td><asp:DropDownList ID="Down_ProjectClass" runat="server" />
-                            <cc1:CompareValidator ID="Validator_ProjectClass" runat="server" ControlToValidate="Down_ProjectClass" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目类型" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_ProjectClass" runat="server" ControlToValidate="Down_ProjectClass" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目类型" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>项目名称：</td>
                         <td><asp:TextBox ID="Txt_xingmuming" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_xingmuming" runat="server" ControlToValidate="Txt_xingmuming" ErrorMessage="请输入项目名称" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_xingmuming" runat="server" ControlToValidate="Txt_xingmuming" ErrorMessage="请输入项目名称" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>项目需求者：</td>
@@ -45,22 +45,22 @@
                     <tr>
                         <td>程序员提成：</td>
                         <td><asp:DropDownList ID="Down_ticheng" runat="server" />
-                            <cc1:CompareValidator ID="Validator_ticheng" runat="server" ControlToValidate="Down_ticheng" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择程序员提成" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_ticheng" runat="server" ControlToValidate="Down_ticheng" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择程序员提成" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>项目负责人：</td>
                         <td><asp:DropDownList ID="Down_fuzeren" runat="server" />
-                            <cc1:CompareValidator ID="Validator_fuzeren" runat="server" ControlToValidate="Down_fuzeren" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目负责人" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_fuzeren" runat="server" ControlToValidate="Down_fuzeren" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目负责人" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>客户：</td>
                         <td><asp:DropDownList ID="Down_Customer" runat="server" />
-                            <cc1:CompareValidator ID="Validator_Customer" runat="server" ControlToValidate="Down_Customer" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择客户" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_Customer" runat="server" ControlToValidate="Down_Customer" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择客户" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>客户回扣：</td>
                         <td><asp:TextBox ID="Txt_CustomerHK" runat="server" />
-                            <cc1:RegularExpressionValidator ID="Validator_CustomerHK" runat="server" ControlToValidate="Txt_CustomerHK" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="客户回扣必须是数字" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_CustomerHK" runat="server" ControlToValidate="Txt_CustomerHK" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="客户回扣必须是数字" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>备注：</td>
@@ -78,7 +78,7 @@
                     <tr>
                         <td>功能：</td>
                         <td><asp:TextBox ID="Txt_Function" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_Function" runat="server" ControlToValidate="Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_Function" runat="server" ControlToValidate="Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>功能描述：</td>
@@ -87,19 +87,19 @@
                     <tr>
                         <td>定价：</td>
                         <td><asp:TextBox ID="Txt_jiage" runat="server" />
-                            <cc1:RegularExpressionValidator ID="Validator_jiage" runat="server" ControlToValidate="Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价必须是数字" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_jiage" runat="server" ControlToValidate="Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价必须是数字" Display="Dynamic" /></td>
                     </tr>
                     <tr><th colspan="2" align="left">预付款</th></tr>
                     <tr>
                         <td>预付日期：</td>
                         <td><asp:TextBox ID="Txt_yufuDate" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_yufuDate" runat="server" ControlToValidate="Txt_yufuDate" ErrorMessage="请选择预付日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_yufuDate" runat="server" ControlToValidate="Txt_yufuDate" ErrorMessage="请选择预付日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>预付金额：</td>
                         <td><asp:TextBox ID="Txt_yufukuan" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_yufukuanNotnull" runat="server" ControlToValidate="Txt_yufukuan" ErrorMessage="请输入预付金额" Display="Dynamic" />
-                            <cc1:RegularExpressionValidator ID="Validator_yufukuan" runat="server" ControlToValidate="Txt_yufukuan" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="预付金额必须是数字" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_yufukuanNotnull" runat="server" ControlToValidate="Txt_yufukuan" ErrorMessage="请输入预付金额" Display="Dynamic" />
+                            <asp:RegularExpressionValidator ID="Validator_yufukuan" runat="server" ControlToValidate="Txt_yufukuan" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="预付金额必须是数字" Display="Dynamic" /></td>
                     </tr>
                     <tr><th colspan="2" align="left">程序员</th></tr>
                     <tr>

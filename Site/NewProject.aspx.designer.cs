@@ -34,7 +34,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_kaifariqi;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_kaifariqi;
     
     /// <summary>
     /// Txt_daoqiDate control.
@@ -52,7 +52,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_daoqiDate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_daoqiDate;
     
     /// <summary>
     /// Txt_kaifazouqi control.
@@ -79,7 +79,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_ProjectClass;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_ProjectClass;
     
     /// <summary>
     /// Txt_xingmuming control.
@@ -97,7 +97,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_xingmuming;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_xingmuming;
     
     /// <summary>
     /// Txt_xuqiuze control.
@@ -124,7 +124,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_ticheng;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_ticheng;
     
     /// <summary>
     /// Down_fuzeren control.
@@ -142,7 +142,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_fuzeren;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_fuzeren;
     
     /// <summary>
     /// Down_Customer control.
@@ -160,7 +160,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_Customer;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_Customer;
     
     /// <summary>
     /// Txt_CustomerHK control.
@@ -178,7 +178,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_CustomerHK;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_CustomerHK;
     
     /// <summary>
     /// Txt_biezhu control.
@@ -223,7 +223,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_Function;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_Function;
     
     /// <summary>
     /// Txt_FunctionDes control.
@@ -250,7 +250,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_jiage;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_jiage;
     
     /// <summary>
     /// Txt_yufuDate control.
@@ -268,7 +268,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_yufuDate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_yufuDate;
     
     /// <summary>
     /// Txt_yufukuan control.
@@ -286,7 +286,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_yufukuan;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_yufukuan;
     
     /// <summary>
     /// Validator_yufukuanNotnull control.
@@ -295,7 +295,7 @@ public partial class NewProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_yufukuanNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_yufukuanNotnull;
     
     /// <summary>
     /// Down_programmer control.

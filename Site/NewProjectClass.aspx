@@ -16,7 +16,7 @@
                     <tr>
                         <td>类型名称：</td>
                         <td><asp:TextBox ID="Txt_Pclass" runat="server" />
-                            <cc1:RequiredFieldValidator ID="Validator_Pclass" runat="server" ControlToValidate="Txt_Pclass" ErrorMessage="请输入类型名称" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_Pclass" runat="server" ControlToValidate="Txt_Pclass" ErrorMessage="请输入类型名称" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>描述：</td>

@@ -34,7 +34,7 @@ public partial class NewProjectClass {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_Pclass;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_Pclass;
     
     /// <summary>
     /// Txt_description control.

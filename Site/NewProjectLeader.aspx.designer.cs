@@ -34,7 +34,7 @@ public partial class NewProjectLeader {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_kaifariqi;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_kaifariqi;
     
     /// <summary>
     /// Txt_Phone control.
@@ -52,7 +52,7 @@ public partial class NewProjectLeader {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_kaifazouqi;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_kaifazouqi;
     
     /// <summary>
     /// Txt_adress control.

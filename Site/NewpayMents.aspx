@@ -16,23 +16,23 @@
                     <tr>
                         <td>所属项目：</td>
                         <td><asp:DropDownList ID="Down_project" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Down_project_SelectedIndexChanged" />
-                            <cc1:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>所属功能：</td>
                         <td><asp:DropDownList ID="Down_Function" runat="server" />
-                            <cc1:CompareValidator ID="Validator_Function" runat="server" ControlToValidate="Down_Function" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择功能" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_Function" runat="server" ControlToValidate="Down_Function" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择功能" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>预付日期：</td>
                         <td><asp:TextBox ID="Txt_fukuanDate" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_fukuanDate" runat="server" ControlToValidate="Txt_fukuanDate" ErrorMessage="请选择预付日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_fukuanDate" runat="server" ControlToValidate="Txt_fukuanDate" ErrorMessage="请选择预付日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>预付金额：</td>
                         <td><asp:TextBox ID="Txt_jine" runat="server" />
-                            <cc1:RegularExpressionValidator ID="Validator_jine" runat="server" ControlToValidate="Txt_jine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="请输入正确的金额" Display="Dynamic" />
-                            <cc1:RequiredFieldValidator ID="Validator_jineNotnull" runat="server" ControlToValidate="Txt_jine" ErrorMessage="请输入预付金额" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_jine" runat="server" ControlToValidate="Txt_jine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="请输入正确的金额" Display="Dynamic" />
+                            <asp:RequiredFieldValidator ID="Validator_jineNotnull" runat="server" ControlToValidate="Txt_jine" ErrorMessage="请输入预付金额" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td></td>

@@ -34,7 +34,7 @@ public partial class NewPayments {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_project;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_project;
     
     /// <summary>
     /// Down_Function control.
@@ -52,7 +52,7 @@ public partial class NewPayments {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_Function;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_Function;
     
     /// <summary>
     /// Txt_fukuanDate control.
@@ -70,7 +70,7 @@ public partial class NewPayments {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_fukuanDate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_fukuanDate;
     
     /// <summary>
     /// Txt_jine control.
@@ -88,7 +88,7 @@ public partial class NewPayments {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_jine;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_jine;
     
     /// <summary>
     /// Validator_jineNotnull control.
@@ -97,7 +97,7 @@ public partial class NewPayments {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_jineNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_jineNotnull;
     
     /// <summary>
     /// btn_submit control.

@@ -16,17 +16,17 @@
                     <tr>
                         <td>所属项目：</td>
                         <td><asp:DropDownList ID="Down_project" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Down_project_SelectedIndexChanged" />
-                            <cc1:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_project" runat="server" ControlToValidate="Down_project" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>所属功能：</td>
                         <td><asp:DropDownList ID="Down_Function" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Down_Function_SelectedIndexChanged" />
-                            <cc1:CompareValidator ID="Validator_Function" runat="server" ControlToValidate="Down_Function" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择功能" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_Function" runat="server" ControlToValidate="Down_Function" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择功能" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>付款编号：</td>
                         <td><asp:DropDownList ID="Down_PaymentID" runat="server" AutoPostBack="true" OnSelectedIndexChanged="Down_PaymentID_SelectedIndexChanged" />
-                            <cc1:CompareValidator ID="Validator_PaymentID" runat="server" ControlToValidate="Down_PaymentID" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择付款" Display="Dynamic" /></td>
+                            <asp:CompareValidator ID="Validator_PaymentID" runat="server" ControlToValidate="Down_PaymentID" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择付款" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>预付日期：</td>
@@ -39,13 +39,13 @@
                     <tr>
                         <td>实际付款日期：</td>
                         <td><asp:TextBox ID="Txt_shijiDate" runat="server" onclick="PickDate(this)" />
-                            <cc1:RequiredFieldValidator ID="Validator_shijiDate" runat="server" ControlToValidate="Txt_shijiDate" ErrorMessage="请选择实际付款日期" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_shijiDate" runat="server" ControlToValidate="Txt_shijiDate" ErrorMessage="请选择实际付款日期" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>实际付款金额：</td>
                         <td><asp:TextBox ID="Txt_shijijine" runat="server" />
-                            <cc1:RegularExpressionValidator ID="Validator_shijijine" runat="server" ControlToValidate="Txt_shijijine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="请输入正确的金额" Display="Dynamic" />
-                            <cc1:RequiredFieldValidator ID="Validator_shijijineNotnull" runat="server" ControlToValidate="Txt_shijijine" ErrorMessage="请输入实际付款金额" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_shijijine" runat="server" ControlToValidate="Txt_shijijine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="请输入正确的金额" Display="Dynamic" />
+                            <asp:RequiredFieldValidator ID="Validator_shijijineNotnull" runat="server" ControlToValidate="Txt_shijijine" ErrorMessage="请输入实际付款金额" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td></td>

@@ -34,7 +34,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_project;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_project;
     
     /// <summary>
     /// Down_Function control.
@@ -52,7 +52,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_Function;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_Function;
     
     /// <summary>
     /// Down_PaymentID control.
@@ -70,7 +70,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Validator_PaymentID;
+    protected global::System.Web.UI.WebControls.CompareValidator Validator_PaymentID;
     
     /// <summary>
     /// Txt_yufuDate control.
@@ -106,7 +106,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_shijiDate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_shijiDate;
     
     /// <summary>
     /// Txt_shijijine control.
@@ -124,7 +124,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Validator_shijijine;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_shijijine;
     
     /// <summary>
     /// Validator_shijijineNotnull control.
@@ -133,7 +133,7 @@ public partial class Payment {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_shijijineNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_shijijineNotnull;
     
     /// <summary>
     /// btn_submit control.

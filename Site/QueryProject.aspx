@@ -98,12 +98,12 @@
                         <tr>
                             <td>开发日期：</td>
                             <td><asp:TextBox ID="Project_Txt_kaifariqi" runat="server" onclick="PickDate(this)" />
-                                <cc1:RequiredFieldValidator ID="Project_Validator_kaifariqi" runat="server" ControlToValidate="Project_Txt_kaifariqi" ErrorMessage="请选择开发日期" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:RequiredFieldValidator ID="Project_Validator_kaifariqi" runat="server" ControlToValidate="Project_Txt_kaifariqi" ErrorMessage="请选择开发日期" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>到期日期：</td>
                             <td><asp:TextBox ID="Project_Txt_daoqiDate" runat="server" onclick="PickDate(this)" />
-                                <cc1:RequiredFieldValidator ID="Project_Validator_daoqiDate" runat="server" ControlToValidate="Project_Txt_daoqiDate" ErrorMessage="请选择到期日期" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:RequiredFieldValidator ID="Project_Validator_daoqiDate" runat="server" ControlToValidate="Project_Txt_daoqiDate" ErrorMessage="请选择到期日期" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>开发周期（天）：</td>
@@ -112,38 +112,38 @@
                         <tr>
                             <td>项目类型：</td>
                             <td><asp:DropDownList ID="Proejct_Down_UpdatePClass" runat="server" />
-                                <cc1:CompareValidator ID="Project_Validator_PClass" runat="server" ControlToValidate="Proejct_Down_UpdatePClass" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目类型" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:CompareValidator ID="Project_Validator_PClass" runat="server" ControlToValidate="Proejct_Down_UpdatePClass" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择项目类型" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>项目名称：</td>
                             <td><asp:TextBox ID="Project_Txt_xingmuming" runat="server" />
-                                <cc1:RequiredFieldValidator ID="Project_Validator_projectName" runat="server" ControlToValidate="Project_Txt_xingmuming" ErrorMessage="请输入项目名称" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:RequiredFieldValidator ID="Project_Validator_projectName" runat="server" ControlToValidate="Project_Txt_xingmuming" ErrorMessage="请输入项目名称" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>项目需求者：</td>
                             <td><asp:TextBox ID="Project_Txt_xuqiuze" runat="server" />
-                                <cc1:RequiredFieldValidator ID="Project_Validator_xuqiuze" runat="server" ControlToValidate="Project_Txt_xuqiuze" ErrorMessage="请输入项目需求者" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:RequiredFieldValidator ID="Project_Validator_xuqiuze" runat="server" ControlToValidate="Project_Txt_xuqiuze" ErrorMessage="请输入项目需求者" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>程序员提成：</td>
                             <td><asp:DropDownList ID="Project_Down_Updateticheng" runat="server" />
-                                <cc1:CompareValidator ID="Project_Validator_ticheng" runat="server" ControlToValidate="Project_Down_Updateticheng" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择程序员提成" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:CompareValidator ID="Project_Validator_ticheng" runat="server" ControlToValidate="Project_Down_Updateticheng" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择程序员提成" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>负责人：</td>
                             <td><asp:DropDownList ID="Project_Down_UpdateLeader" runat="server" />
-                                <cc1:CompareValidator ID="Project_Validator_fuzeren" runat="server" ControlToValidate="Project_Down_UpdateLeader" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择负责人" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:CompareValidator ID="Project_Validator_fuzeren" runat="server" ControlToValidate="Project_Down_UpdateLeader" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择负责人" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>客户：</td>
                             <td><asp:DropDownList ID="Project_Down_UpdateCustomer" runat="server" />
-                                <cc1:CompareValidator ID="Project_Validator_customer" runat="server" ControlToValidate="Project_Down_UpdateCustomer" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择客户" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:CompareValidator ID="Project_Validator_customer" runat="server" ControlToValidate="Project_Down_UpdateCustomer" Operator="NotEqual" ValueToCompare="0" ErrorMessage="请选择客户" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>客户回扣：</td>
                             <td><asp:TextBox ID="Project_Txt_CustomerHK" runat="server" />
-                                <cc1:RegularExpressionValidator ID="Project_Validator_CustomerHk" runat="server" ControlToValidate="Project_Txt_CustomerHK" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="客户回扣须为数字" Display="Dynamic" ValidationGroup="Project" />
-                                <cc1:RequiredFieldValidator ID="Project_Validator_CustmerHKNotnull" runat="server" ControlToValidate="Project_Txt_CustomerHK" ErrorMessage="请输入客户回扣" Display="Dynamic" ValidationGroup="Project" /></td>
+                                <asp:RegularExpressionValidator ID="Project_Validator_CustomerHk" runat="server" ControlToValidate="Project_Txt_CustomerHK" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="客户回扣须为数字" Display="Dynamic" ValidationGroup="Project" />
+                                <asp:RequiredFieldValidator ID="Project_Validator_CustmerHKNotnull" runat="server" ControlToValidate="Project_Txt_CustomerHK" ErrorMessage="请输入客户回扣" Display="Dynamic" ValidationGroup="Project" /></td>
                         </tr>
                         <tr>
                             <td>备注：</td>
@@ -173,17 +173,17 @@
                         <tr>
                             <td>添加日期：</td>
                             <td><asp:TextBox ID="Function_Txt_addDate" runat="server" onclick="PickDate(this)" />
-                                <cc1:RequiredFieldValidator ID="Function_Validator_addDateNotnull" runat="server" ControlToValidate="Function_Txt_addDate" ErrorMessage="请选择添加日期" Display="Dynamic" ValidationGroup="Function" /></td>
+                                <asp:RequiredFieldValidator ID="Function_Validator_addDateNotnull" runat="server" ControlToValidate="Function_Txt_addDate" ErrorMessage="请选择添加日期" Display="Dynamic" ValidationGroup="Function" /></td>
                         </tr>
                         <tr>
                             <td>功能：</td>
                             <td><asp:TextBox ID="Function_Txt_Function" runat="server" Columns="40" />
-                                <cc1:RequiredFieldValidator ID="Function_Validator_Function" runat="server" ControlToValidate="Function_Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" ValidationGroup="Function" /></td>
+                                <asp:RequiredFieldValidator ID="Function_Validator_Function" runat="server" ControlToValidate="Function_Txt_Function" ErrorMessage="请输入功能" Display="Dynamic" ValidationGroup="Function" /></td>
                         </tr>
                         <tr>
                             <td>定价：</td>
                             <td><asp:TextBox ID="Function_Txt_jiage" runat="server" />
-                                <cc1:RegularExpressionValidator ID="Function_Validator_jiage" runat="server" ControlToValidate="Function_Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价须为数字" Display="Dynamic" ValidationGroup="Function" /></td>
+                                <asp:RegularExpressionValidator ID="Function_Validator_jiage" runat="server" ControlToValidate="Function_Txt_jiage" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="定价须为数字" Display="Dynamic" ValidationGroup="Function" /></td>
                         </tr>
                         <tr>
                             <td>描述：</td>
@@ -205,13 +205,13 @@
                         <tr>
                             <td>预付日期：</td>
                             <td><asp:TextBox ID="Payment_Txt_yufuDate" runat="server" onclick="PickDate(this)" />
-                                <cc1:RequiredFieldValidator ID="Payment_Validator_yufudate" runat="server" ControlToValidate="Payment_Txt_yufuDate" ErrorMessage="请选择预付日期" Display="Dynamic" ValidationGroup="Payment" /></td>
+                                <asp:RequiredFieldValidator ID="Payment_Validator_yufudate" runat="server" ControlToValidate="Payment_Txt_yufuDate" ErrorMessage="请选择预付日期" Display="Dynamic" ValidationGroup="Payment" /></td>
                         </tr>
                         <tr>
                             <td>预付金额：</td>
                             <td><asp:TextBox ID="Paymnet_Txt_yufujine" runat="server" />
-                                <cc1:RegularExpressionValidator ID="payment_Validator_jine" runat="server" ControlToValidate="Paymnet_Txt_yufujine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="预付金额须为数字" Display="Dynamic" ValidationGroup="Payment" />
-                                <cc1:RequiredFieldValidator ID="payment_Validator_jinenotnull" runat="server" ControlToValidate="Paymnet_Txt_yufujine" ErrorMessage="请输入预付金额" Display="Dynamic" ValidationGroup="Payment" /></td>
+                                <asp:RegularExpressionValidator ID="payment_Validator_jine" runat="server" ControlToValidate="Paymnet_Txt_yufujine" ValidationExpression="^\d+(\.\d+)?$" ErrorMessage="预付金额须为数字" Display="Dynamic" ValidationGroup="Payment" />
+                                <asp:RequiredFieldValidator ID="payment_Validator_jinenotnull" runat="server" ControlToValidate="Paymnet_Txt_yufujine" ErrorMessage="请输入预付金额" Display="Dynamic" ValidationGroup="Payment" /></td>
                         </tr>
                         <tr>
                             <td>实际付款日期：</td>

@@ -169,7 +169,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Project_Validator_kaifariqi;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Project_Validator_kaifariqi;
     
     /// <summary>
     /// Project_Txt_daoqiDate control.
@@ -187,7 +187,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Project_Validator_daoqiDate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Project_Validator_daoqiDate;
     
     /// <summary>
     /// Project_Txt_kaifazouqi control.
@@ -214,7 +214,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Project_Validator_PClass;
+    protected global::System.Web.UI.WebControls.CompareValidator Project_Validator_PClass;
     
     /// <summary>
     /// Project_Txt_xingmuming control.
@@ -232,7 +232,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Project_Validator_projectName;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Project_Validator_projectName;
     
     /// <summary>
     /// Project_Txt_xuqiuze control.
@@ -250,7 +250,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Project_Validator_xuqiuze;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Project_Validator_xuqiuze;
     
     /// <summary>
     /// Project_Down_Updateticheng control.
@@ -268,7 +268,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Project_Validator_ticheng;
+    protected global::System.Web.UI.WebControls.CompareValidator Project_Validator_ticheng;
     
     /// <summary>
     /// Project_Down_UpdateLeader control.
@@ -286,7 +286,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Project_Validator_fuzeren;
+    protected global::System.Web.UI.WebControls.CompareValidator Project_Validator_fuzeren;
     
     /// <summary>
     /// Project_Down_UpdateCustomer control.
@@ -304,7 +304,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.CompareValidator Project_Validator_customer;
+    protected global::System.Web.UI.WebControls.CompareValidator Project_Validator_customer;
     
     /// <summary>
     /// Project_Txt_CustomerHK control.
@@ -322,7 +322,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Project_Validator_CustomerHk;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Project_Validator_CustomerHk;
     
     /// <summary>
     /// Project_Validator_CustmerHKNotnull control.
@@ -331,7 +331,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Project_Validator_CustmerHKNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Project_Validator_CustmerHKNotnull;
     
     /// <summary>
     /// Project_Txt_biezhu control.
@@ -421,7 +421,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Function_Validator_addDateNotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Function_Validator_addDateNotnull;
     
     /// <summary>
     /// Function_Txt_Function control.
@@ -439,7 +439,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Function_Validator_Function;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Function_Validator_Function;
     
     /// <summary>
     /// Function_Txt_jiage control.
@@ -457,7 +457,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Function_Validator_jiage;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Function_Validator_jiage;
     
     /// <summary>
     /// Function_Txt_description control.
@@ -529,7 +529,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Payment_Validator_yufudate;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Payment_Validator_yufudate;
     
     /// <summary>
     /// Paymnet_Txt_yufujine control.
@@ -547,7 +547,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator payment_Validator_jine;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator payment_Validator_jine;
     
     /// <summary>
     /// payment_Validator_jinenotnull control.
@@ -556,7 +556,7 @@ public partial class QueryProject {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator payment_Validator_jinenotnull;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator payment_Validator_jinenotnull;
     
     /// <summary>
     /// Payment_Txt_shijiDate control.

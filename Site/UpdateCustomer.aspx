@@ -34,12 +34,12 @@
                         <tr>
                             <td>姓名：</td>
                             <td><asp:TextBox ID="Update_Txt_CName" runat="server" />
-                                <cc1:RequiredFieldValidator ID="Update_V_CName" runat="server" ControlToValidate="Update_Txt_CName" ErrorMessage="请输入客户姓名" Display="Dynamic" ValidationGroup="UpdateCustomer" /></td>
+                                <asp:RequiredFieldValidator ID="Update_V_CName" runat="server" ControlToValidate="Update_Txt_CName" ErrorMessage="请输入客户姓名" Display="Dynamic" ValidationGroup="UpdateCustomer" /></td>
                         </tr>
                         <tr>
                             <td>手机：</td>
                             <td><asp:TextBox ID="Update_Txt_Phone" runat="server" />
-                                <cc1:RegularExpressionValidator ID="Update_V_CPhone" runat="server" ControlToValidate="Update_Txt_Phone" ValidationExpression="^\d+(-\d+)*$" ErrorMessage="手机号码只能是数字" Display="Dynamic" ValidationGroup="UpdateCustomer" /></td>
+                                <asp:RegularExpressionValidator ID="Update_V_CPhone" runat="server" ControlToValidate="Update_Txt_Phone" ValidationExpression="^\d+(-\d+)*$" ErrorMessage="手机号码只能是数字" Display="Dynamic" ValidationGroup="UpdateCustomer" /></td>
                         </tr>
                         <tr>
                             <td>地址：</td>

@@ -79,7 +79,7 @@ public partial class UpdateCustomer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Update_V_CName;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Update_V_CName;
     
     /// <summary>
     /// Update_Txt_Phone control.
@@ -97,7 +97,7 @@ public partial class UpdateCustomer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator Update_V_CPhone;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Update_V_CPhone;
     
     /// <summary>
     /// update_Txt_adress control.

@@ -34,12 +34,12 @@
                         <tr>
                             <td>姓名：</td>
                             <td><asp:TextBox ID="update_Txt_Pname" runat="server" />
-                                <cc1:RequiredFieldValidator ID="update_V_Pname" runat="server" ControlToValidate="update_Txt_Pname" ErrorMessage="请输入程序员姓名" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
+                                <asp:RequiredFieldValidator ID="update_V_Pname" runat="server" ControlToValidate="update_Txt_Pname" ErrorMessage="请输入程序员姓名" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
                         </tr>
                         <tr>
                             <td>手机：</td>
                             <td><asp:TextBox ID="update_Txt_Phone" runat="server" />
-                                <cc1:RegularExpressionValidator ID="update_V_Phone" runat="server" ControlToValidate="update_Txt_Phone" ValidationExpression="^\d+(-\d+)*$" ErrorMessage="手机号码只能是数字" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
+                                <asp:RegularExpressionValidator ID="update_V_Phone" runat="server" ControlToValidate="update_Txt_Phone" ValidationExpression="^\d+(-\d+)*$" ErrorMessage="手机号码只能是数字" Display="Dynamic" ValidationGroup="UpdateProgrammer" /></td>
                         </tr>
                         <tr>
                             <td>地址：</td>

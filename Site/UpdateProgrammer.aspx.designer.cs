@@ -79,7 +79,7 @@ public partial class UpdateProgrammer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator update_V_Pname;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator update_V_Pname;
     
     /// <summary>
     /// update_Txt_Phone control.
@@ -97,7 +97,7 @@ public partial class UpdateProgrammer {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator update_V_Phone;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator update_V_Phone;
     
     /// <summary>
     /// update_Txt_adress control.

@@ -25,7 +25,7 @@ public partial class _Default {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_username;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_username;
     
     /// <summary>
     /// txt_password control.
@@ -43,7 +43,7 @@ public partial class _Default {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator Validator_password;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_password;
     
     /// <summary>
     /// txt_yanzheng control.

@@ -88,7 +88,7 @@ public partial class updateLeader {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RequiredFieldValidator update_V_Pname;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator update_V_Pname;
     
     /// <summary>
     /// update_Txt_Phone control.
@@ -106,7 +106,7 @@ public partial class updateLeader {
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::Sample.Web.UI.Compatibility.RegularExpressionValidator update_V_Phone;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator update_V_Phone;
     
     /// <summary>
     /// update_Txt_adress control.
