@@ -31,12 +31,12 @@ public partial class NewProjectLeader : System.Web.UI.Page
         string SQL_string = "Insert into N25Project_Leader(姓名,手机,地址) values('" + name + "','" + phone + "','" + adress + "')";
    
 
-        long rows = DBFun.InsertReturnID(SQL_string);
-        if (rows > 0)
+        long leaderID = DBFun.InsertReturnID(SQL_string);
+        if (leaderID > 0)
         {
             Txt_tishi.ForeColor = System.Drawing.Color.Empty;
-            Txt_tishi.Text = "新增负责人编号为 "+rows;
-            View_SelectLeader.DataSource = DBFun.dataTable("SELECT * FROM N25Project_Leader WHERE ID = " + rows);
+            Txt_tishi.Text = "新增负责人编号为 "+leaderID;
+            View_SelectLeader.DataSource = DBFun.dataTable("SELECT * FROM N25Project_Leader WHERE ID = " + leaderID);
             View_SelectLeader.DataBind();
         }
         else

@@ -28,13 +28,13 @@ public partial class NewProjectLeader {
     protected global::System.Web.UI.WebControls.TextBox Txt_name;
 
     /// <summary>
-    /// Validator_kaifariqi control.
+    /// Validator_name control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_kaifariqi;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_name;
     
     /// <summary>
     /// Txt_Phone control.
@@ -46,13 +46,13 @@ public partial class NewProjectLeader {
     protected global::System.Web.UI.WebControls.TextBox Txt_Phone;
     
     /// <summary>
-    /// Validator_kaifazouqi control.
+    /// Validator_Phone control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_kaifazouqi;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_Phone;
     
     /// <summary>
     /// Txt_adress control.

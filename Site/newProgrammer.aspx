@@ -16,12 +16,12 @@
                     <tr>
                         <td>姓名：</td>
                         <td><asp:TextBox ID="Txt_Pname" runat="server" />
-                            <asp:RequiredFieldValidator ID="Validator_kaifariqi" runat="server" ControlToValidate="Txt_Pname" ErrorMessage="请输入程序员姓名" Display="Dynamic" /></td>
+                            <asp:RequiredFieldValidator ID="Validator_Pname" runat="server" ControlToValidate="Txt_Pname" ErrorMessage="请输入程序员姓名" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>手机：</td>
                         <td><asp:TextBox ID="Txt_Phone" runat="server" />
-                            <asp:RegularExpressionValidator ID="Validator_kaifazouqi" runat="server" ControlToValidate="Txt_Phone" ValidationExpression="^[0-9+\- ]{3,30}$" ErrorMessage="请输入正确的电话号码" Display="Dynamic" /></td>
+                            <asp:RegularExpressionValidator ID="Validator_Phone" runat="server" ControlToValidate="Txt_Phone" ValidationExpression="^[0-9+\- ]{3,30}$" ErrorMessage="请输入正确的电话号码" Display="Dynamic" /></td>
                     </tr>
                     <tr>
                         <td>地址：</td>

@@ -30,13 +30,13 @@ public partial class newProgrammer : System.Web.UI.Page
         string adress = Txt_adress.Text.Replace("'", "''");
 
         string SQL_string = "insert into N25Programmers(姓名,手机,地址) values('" + Pname + "','" + phone + "','" + adress + "');";
-        long rows = DBFun.InsertReturnID(SQL_string);
+        long programmerID = DBFun.InsertReturnID(SQL_string);
       
-        if (rows > 0)
+        if (programmerID > 0)
         {
             tishi.ForeColor = System.Drawing.Color.Empty;
-            tishi.Text = "新增程序员编号为 "+rows;
-            View_Programmers.DataSource = DBFun.dataTable("SELECT * FROM N25Programmers WHERE ID = "+rows);
+            tishi.Text = "新增程序员编号为 "+programmerID;
+            View_Programmers.DataSource = DBFun.dataTable("SELECT * FROM N25Programmers WHERE ID = "+programmerID);
             
             View_Programmers.DataBind();
         }

@@ -21,13 +21,13 @@ public partial class newProgrammer {
     protected global::System.Web.UI.WebControls.TextBox Txt_Pname;
     
     /// <summary>
-    /// Validator_kaifariqi control.
+    /// Validator_Pname control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_kaifariqi;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator Validator_Pname;
     
     /// <summary>
     /// Txt_Phone control.
@@ -39,13 +39,13 @@ public partial class newProgrammer {
     protected global::System.Web.UI.WebControls.TextBox Txt_Phone;
     
     /// <summary>
-    /// Validator_kaifazouqi control.
+    /// Validator_Phone control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_kaifazouqi;
+    protected global::System.Web.UI.WebControls.RegularExpressionValidator Validator_Phone;
     
     /// <summary>
     /// Txt_adress control.

@@ -19,7 +19,7 @@
                 <asp:Label ID="label_tishi" runat="server" />
                 <asp:GridView ID="View_Leader" runat="server" AutoGenerateColumns="true" DataKeyNames="ID" EmptyDataText="没有找到记录"
                     AllowPaging="true" PageSize="5" OnPageIndexChanging="View_Leader_PageIndexChanging"
-                    OnSelectedIndexChanging="View_Programmers_SelectedIndexChanging" OnRowDeleting="View_Programmers_RowDeleting">
+                    OnSelectedIndexChanging="View_Leader_SelectedIndexChanging" OnRowDeleting="View_Leader_RowDeleting">
                     <Columns>
                         <asp:CommandField ShowSelectButton="true" SelectText="编辑" ShowDeleteButton="true" DeleteText="删除" />
                     </Columns>
@@ -35,7 +35,7 @@
                         <tr>
                             <td>姓名：</td>
                             <td><asp:TextBox ID="update_Txt_Lname" runat="server" />
-                                <asp:RequiredFieldValidator ID="update_V_Pname" runat="server" ControlToValidate="update_Txt_Lname" ErrorMessage="请输入负责人姓名" Display="Dynamic" ValidationGroup="UpdateLeader" /></td>
+                                <asp:RequiredFieldValidator ID="update_V_Lname" runat="server" ControlToValidate="update_Txt_Lname" ErrorMessage="请输入负责人姓名" Display="Dynamic" ValidationGroup="UpdateLeader" /></td>
                         </tr>
                         <tr>
                             <td>手机：</td>

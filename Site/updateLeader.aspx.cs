@@ -25,11 +25,11 @@ public partial class updateLeader : System.Web.UI.Page
             Txt_Lname.Attributes.Add("onKeyUp", "MaxLengthCheck('" + Txt_Lname.ClientID + "',20);");
         }
     }
-    protected void View_Programmers_SelectedIndexChanging(Object sender, GridViewSelectEventArgs e)
+    protected void View_Leader_SelectedIndexChanging(Object sender, GridViewSelectEventArgs e)
     {
         View_Leader.SelectedIndex = e.NewSelectedIndex;
-        string programmarID = View_Leader.DataKeys[View_Leader.SelectedIndex].Values[0].ToString();
-        DataRow row = DBFun.GetDataRow("SELECT 姓名,手机,地址 FROM N25Project_Leader WHERE ID = " + programmarID);
+        string leaderID = View_Leader.DataKeys[View_Leader.SelectedIndex].Values[0].ToString();
+        DataRow row = DBFun.GetDataRow("SELECT 姓名,手机,地址 FROM N25Project_Leader WHERE ID = " + leaderID);
         FillUpdatePanel(row);
         OpenOrCloseValidator(true);
         modalPopupLeader.Show();
@@ -38,24 +38,24 @@ public partial class updateLeader : System.Web.UI.Page
     {
         modalPopupLeader.Hide();
         string[] myData = new string[3];
-        string programmarID = View_Leader.DataKeys[View_Leader.SelectedIndex].Values[0].ToString();
+        string leaderID = View_Leader.DataKeys[View_Leader.SelectedIndex].Values[0].ToString();
 
         myData[0] = update_Txt_Lname.Text;
         myData[1] = update_Txt_Phone.Text;
         myData[2] = update_Txt_adress.Text;
 
-        bool isUpdate = DBFun.ExecuteUpdate(SqlString.UpdateProjectLeader(myData, programmarID));
+        bool isUpdate = DBFun.ExecuteUpdate(SqlString.UpdateProjectLeader(myData, leaderID));
         UpdateTishi(isUpdate, "更新");
 
         ClearUpdatePanel();
         OpenOrCloseValidator(false);
         bindUpdateData();
     }
-    protected void View_Programmers_RowDeleting(object sender, GridViewDeleteEventArgs e)
+    protected void View_Leader_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
 
-        string programmarID = View_Leader.DataKeys[e.RowIndex].Values[0].ToString();
-        bool isUpdate = DBFun.ExecuteUpdate("Update N25Project_Leader Set 状态 = 0  WHERE ID = " + programmarID);
+        string leaderID = View_Leader.DataKeys[e.RowIndex].Values[0].ToString();
+        bool isUpdate = DBFun.ExecuteUpdate("Update N25Project_Leader Set 状态 = 0  WHERE ID = " + leaderID);
         UpdateTishi(isUpdate, "删除");
         bindUpdateData();
     }
@@ -105,7 +105,7 @@ public partial class updateLeader : System.Web.UI.Page
     private void OpenOrCloseValidator(bool isopen)
     {
         update_V_Phone.EnableClientScript = isopen;
-        update_V_Pname.EnableClientScript = isopen;
+        update_V_Lname.EnableClientScript = isopen;
     }
 
     private void ClearUpdatePanel()

@@ -82,13 +82,13 @@ public partial class updateLeader {
     protected global::System.Web.UI.WebControls.TextBox update_Txt_Lname;
     
     /// <summary>
-    /// update_V_Pname control.
+    /// update_V_Lname control.
     /// </summary>
     /// <remarks>
     /// Auto-generated field.
     /// To modify move field declaration from designer file to code-behind file.
     /// </remarks>
-    protected global::System.Web.UI.WebControls.RequiredFieldValidator update_V_Pname;
+    protected global::System.Web.UI.WebControls.RequiredFieldValidator update_V_Lname;
     
     /// <summary>
     /// update_Txt_Phone control.
