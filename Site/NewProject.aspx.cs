@@ -120,30 +120,30 @@ public partial class NewProject : System.Web.UI.Page
         /**********
         *项目实时信息
         */
-        string tfrom_date = Txt_yufuDate.Text;
-        string tfrom_cost = Txt_yufukuan.Text;
+        string yufuDate = Txt_yufuDate.Text;
+        string yufukuan = Txt_yufukuan.Text;
 
         /*项目的基本信息*/
 
-        string projectDevelopTimes = Txt_kaifariqi.Text.ToString();
-        string worlCycle = Txt_kaifazouqi.Text.ToString();
-        string Daoqitime = Txt_daoqiDate.Text.ToString();
+        string projectDevelopTimes = Txt_kaifariqi.Text;
+        string worlCycle = Txt_kaifazouqi.Text;
+        string Daoqitime = Txt_daoqiDate.Text;
         ListItem ItemProjectClass = Down_ProjectClass.SelectedItem;
-        string Txt_projectName = Txt_xingmuming.Text.ToString();
-        string Txt_requirer = Txt_xuqiuze.Text.ToString();
-        ListItem ItemProgramteamWho = Down_ticheng.SelectedItem;
+        string Txt_projectName = Txt_xingmuming.Text;
+        string Txt_requirer = Txt_xuqiuze.Text;
+        ListItem ItemTicheng = Down_ticheng.SelectedItem;
         ListItem ItemProjectMananger = Down_fuzeren.SelectedItem;
         ListItem ItemCusterommer = Down_Customer.SelectedItem;
-        string Txt_CustomerCallback = Txt_CustomerHK.Text.ToString();
-        string Txt_haveANote = Txt_biezhu.Text.ToString();
-        string Txt_referContent = Txt_cankao.Text.ToString();
-        string txt_DirPath = Txt_Path.Text.ToString();
+        string Txt_CustomerCallback = Txt_CustomerHK.Text;
+        string Txt_haveANote = Txt_biezhu.Text;
+        string Txt_referContent = Txt_cankao.Text;
+        string txt_DirPath = Txt_Path.Text;
 
         // The commission column takes the Text of the selected item, not its Value. So "0.03" is
         // stored as 0.03, and the "选择" placeholder fails to parse and gives NULL.
         string projectSQL = "insert into N25Projects" +
                                    "(项目开发时间,开发周期,到期时间,项目类型编号,项目名称,项目需求者,程序员提成,项目负责人编号,客户编号,客户回扣,备注,参考内容,电脑路径) " +
-                                   "values('" + SqlText(projectDevelopTimes) + "'," + SqlNumber(worlCycle) + ",'" + SqlText(Daoqitime) + "'," + SqlNumber(ItemProjectClass.Value) + ",'" + SqlText(Txt_projectName) + "','" + SqlText(Txt_requirer) + "'," + SqlNumber(ItemProgramteamWho.Text) + "," + SqlNumber(ItemProjectMananger.Value) + "," + SqlNumber(ItemCusterommer.Value) + "," + SqlNumber(Txt_CustomerCallback) + ",'" + SqlText(Txt_haveANote) + "','" + SqlText(Txt_referContent) + "','" + SqlText(txt_DirPath) + "')";
+                                   "values('" + SqlText(projectDevelopTimes) + "'," + SqlNumber(worlCycle) + ",'" + SqlText(Daoqitime) + "'," + SqlNumber(ItemProjectClass.Value) + ",'" + SqlText(Txt_projectName) + "','" + SqlText(Txt_requirer) + "'," + SqlNumber(ItemTicheng.Text) + "," + SqlNumber(ItemProjectMananger.Value) + "," + SqlNumber(ItemCusterommer.Value) + "," + SqlNumber(Txt_CustomerCallback) + ",'" + SqlText(Txt_haveANote) + "','" + SqlText(Txt_referContent) + "','" + SqlText(txt_DirPath) + "')";
 
         /*******
         *@ 程序员信息
@@ -157,7 +157,7 @@ public partial class NewProject : System.Web.UI.Page
        // passed.
        if (strHidden == "")
        {
-           ProjectNewID = DBFun.InsertnewProject(projectSQL, Add_Function, tfrom_date, tfrom_cost, new string[0]);
+           ProjectNewID = DBFun.InsertnewProject(projectSQL, Add_Function, yufuDate, yufukuan, new string[0]);
        }
        else
        {
@@ -169,7 +169,7 @@ public partial class NewProject : System.Web.UI.Page
            {
                Out_programmer[i] = "Insert into N25LJ_Programmers_Project(程序员编号,项目编号) values(" + SqlNumber(Arr_pID[i]) + ",@NewProjectID);";
            }
-           ProjectNewID = DBFun.InsertnewProject(projectSQL, Add_Function, tfrom_date, tfrom_cost, Out_programmer);
+           ProjectNewID = DBFun.InsertnewProject(projectSQL, Add_Function, yufuDate, yufukuan, Out_programmer);
        }
 
 
@@ -186,8 +186,7 @@ public partial class NewProject : System.Web.UI.Page
            this.Label_tishi.Text = "新增的数据已经提交编号为" + ProjectNewID;
 
            // ProjectNewID is a long, so the id is always numeric text in this query.
-           string MyOldSql = "SELECT * FROM N25Projects WHERE ID = " + ProjectNewID;
-           View_SelectProject.DataSource = DBFun.dataTable(MyOldSql);
+           View_SelectProject.DataSource = DBFun.dataTable("SELECT * FROM N25Projects WHERE ID = " + ProjectNewID);
            View_SelectProject.DataBind();
        }
 

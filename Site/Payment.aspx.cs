@@ -52,8 +52,8 @@ public partial class Payment : System.Web.UI.Page
         if (decimal.TryParse(jine, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out amount)
             && long.TryParse(PaymentVal.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out paymentId))
         {
-            string insertString = "UPDATE  N25Payments SET 实际付款日期= '" + shijiDate.Replace("'", "''") + "',实际付款金额 =" + jine + ",状态 = 1 where N25Payments.ID = " + paymentId.ToString(CultureInfo.InvariantCulture) + ";";
-            result = DBFun.ExecuteUpdate(insertString);
+            string updateString = "UPDATE  N25Payments SET 实际付款日期= '" + shijiDate.Replace("'", "''") + "',实际付款金额 =" + jine + ",状态 = 1 where N25Payments.ID = " + paymentId.ToString(CultureInfo.InvariantCulture) + ";";
+            result = DBFun.ExecuteUpdate(updateString);
         }
         // paymentId is parsed again because, when the decimal parse fails, the short-circuit skips
         // the first long.TryParse and the compiler cannot treat paymentId as assigned.

@@ -26,22 +26,22 @@ public partial class ProjectAddProgrammer : System.Web.UI.Page
     
     protected void btn_submit_Click(object sender, EventArgs e)
     {
-        string hdFirst = Request.Form["hdValue"].Trim();
+        string hdValue = Request.Form["hdValue"].Trim();
    
-        if (hdFirst == "")
+        if (hdValue == "")
         {
             return;
         }
     
         string  id =   Down_project.SelectedValue;
 
-        string[] projectIDstring;
-        projectIDstring = hdFirst.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        string[] programmerIDstring;
+        programmerIDstring = hdValue.Split(new Char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         string[] sqlstring;
-        sqlstring = new string[projectIDstring.Length];
+        sqlstring = new string[programmerIDstring.Length];
         for (int i = 0; i < sqlstring.Length; i++)
         {
-            sqlstring[i] = "Insert into N25LJ_Programmers_Project(程序员编号,项目编号) values(" + int.Parse(projectIDstring[i]) + "," + id + ");";
+            sqlstring[i] = "Insert into N25LJ_Programmers_Project(程序员编号,项目编号) values(" + int.Parse(programmerIDstring[i]) + "," + id + ");";
 
         }
         int rows = DBFun.insertListData(sqlstring);

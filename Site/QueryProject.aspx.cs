@@ -170,7 +170,6 @@ public partial class QueryProject : System.Web.UI.Page
     }
     protected void View_Title_SelectedIndexChanged(object sender, EventArgs e)
     {
-        GridViewRow row = View_Title.SelectedRow;
         object project_id = View_Title.SelectedValue;
         View_Project.SelectedIndex = -1;
         View_Function.SelectedIndex = -1;
@@ -492,8 +491,8 @@ public partial class QueryProject : System.Web.UI.Page
         values[2] = Payment_Txt_shijiDate.Text;
         values[3] = Payment_Txt_shijijine.Text;
 
-        string sqlFunction = SqlString.UpdatePayment(values,paymentID,values[2]!=""?1:0);
-        Boolean blUpdate = DBFun.ExecuteUpdate(sqlFunction);
+        string sqlPayment = SqlString.UpdatePayment(values,paymentID,values[2]!=""?1:0);
+        Boolean blUpdate = DBFun.ExecuteUpdate(sqlPayment);
         if (blUpdate)
         {
             bindPaymentDetails(View_Project.DataKeys[0][0].ToString());

@@ -35,14 +35,14 @@ public partial class _Default : System.Web.UI.Page
             return;
         }
 
-       object object1 = DBFun.ExecuteScalar(SqlString.selectUser(username, psw));
-       if (object1 == null)
+       object userName = DBFun.ExecuteScalar(SqlString.selectUser(username, psw));
+       if (userName == null)
        {
            ClientScript.RegisterStartupScript(GetType(), "提示", "<script language ='javascript'>alert('用户名或密码错误！');</script>");
            return;
        }
 
-       Session["Username"] = object1.ToString();
+       Session["Username"] = userName.ToString();
        Server.Transfer("index.html");
     }
 }
