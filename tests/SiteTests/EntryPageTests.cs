@@ -1,4 +1,4 @@
-// Jobs 3-8: the pages that add a customer, project type, leader, programmer, function and project.
+// The pages that add a customer, project type, leader, programmer, function and project.
 using System;
 using System.Collections.Generic;
 using System.Net;

@@ -1,5 +1,5 @@
-// Jobs 11-14: adding programmers to a project (ProjectAddProgrammer.aspx), and finding, paging, editing
-// in the popup and soft-deleting customers, programmers and leaders (UpdateCustomer.aspx,
+// Adding programmers to a project (ProjectAddProgrammer.aspx), and finding, paging, editing in the
+// popup and soft-deleting customers, programmers and leaders (UpdateCustomer.aspx,
 // UpdateProgrammer.aspx, updateLeader.aspx).
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Jobs 15 and 16: finding projects by programmer, customer and dates, their details, editing and
-// deleting their parts in the popups, and exporting the ticked ones (QueryProject.aspx).
+// Finding projects by programmer, customer and dates, their details, editing and deleting their
+// parts in the popups, and exporting the ticked ones (QueryProject.aspx).
 using System;
 using System.Collections.Generic;
 using System.Linq;
